@@ -67,6 +67,8 @@ namespace AOB_Master
 
         protected override void ClearDevice()
         {
+            // Under Mono ReadExisting waits for data when none is pending, so return early then.
+            if (port.BytesToRead == 0) return;
             port.ReadExisting();
         }
 
