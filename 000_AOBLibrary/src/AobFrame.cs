@@ -116,6 +116,18 @@ namespace AOB_Library
             Add((ulong)size, 2);
         }
 
+        /// <summary>
+        /// The data of a WB request and of its answer: table (1 byte), address (2), bit position (1),
+        /// bit value (1).
+        /// </summary>
+        public void AddBit(int table, int address, int bitPosition, int bitValue)
+        {
+            Add((ulong)table, 1);
+            Add((ulong)address, 2);
+            Add((ulong)bitPosition, 1);
+            Add((ulong)bitValue, 1);
+        }
+
         public void AddString(string value)
         {
             byte[] text = Encoding.UTF8.GetBytes(value ?? "");

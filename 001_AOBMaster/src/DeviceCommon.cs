@@ -87,10 +87,7 @@ namespace AOB_Master
         public void WriteBit(int station, int table, int address, int bitPosition, int bitValue)
         {
             FrameWriter data = new FrameWriter();
-            data.Add((ulong)table, 1);
-            data.Add((ulong)address, 2);
-            data.Add((ulong)bitPosition, 1);
-            data.Add((ulong)bitValue, 1);
+            data.AddBit(table, address, bitPosition, bitValue);
             Request(station, "WB", data,
                 String.Format("WB Station={0} Table={1} Address={2} Bit={3} Value={4}", station, table, address, bitPosition, bitValue),
                 answer =>

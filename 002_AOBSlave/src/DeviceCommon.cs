@@ -189,17 +189,14 @@ namespace AOB_Slave
             int table = (int)request.Read(1);
             int address = (int)request.Read(2);
             int bitPosition = (int)request.Read(1);
-            ulong bitValue = request.Read(1);
+            int bitValue = (int)request.Read(1);
 
             ulong value = tables.GetValueUint64(table, address);
             if (bitValue != 0) value |= 1UL << bitPosition;
             else value &= ~(1UL << bitPosition);
             tables.SetValueUint64(table, address, value);
 
-            answer.Add((ulong)table, 1);
-            answer.Add((ulong)address, 2);
-            answer.Add((ulong)bitPosition, 1);
-            answer.Add(bitValue, 1);
+            answer.AddBit(table, address, bitPosition, bitValue);
         }
 
         /// <summary>
