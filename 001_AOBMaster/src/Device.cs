@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.IO.Ports;
 using System.Net.Sockets;
 using System.Windows.Forms;
@@ -52,7 +53,7 @@ namespace AOB_Master
             port.Write(data, offset, count);
             // Start a new line first so each frame shows on its own line.
             DialogCommon.FormCodeView.DisplaySendNextLine();
-            DialogCommon.FormCodeView.DisplaySendCode(data, count);
+            DialogCommon.FormCodeView.DisplaySendCode(data.Skip(offset).ToArray(), count);
         }
 
         public override int ReadByte()
@@ -119,7 +120,7 @@ namespace AOB_Master
                 return;
             }
             DialogCommon.FormCodeView.DisplaySendNextLine();
-            DialogCommon.FormCodeView.DisplaySendCode(data, count);
+            DialogCommon.FormCodeView.DisplaySendCode(data.Skip(offset).ToArray(), count);
         }
 
         public override int ReadByte()
