@@ -21,6 +21,8 @@ namespace AOB_Slave
         public static int nVersionRevision = 0;
 
         private volatile bool bUnInit = false;
+        // Set when the read loop has ended: the device has closed and only waits to be released.
+        public volatile bool bClosed = false;
         private List<byte> frame = new List<byte>();
         private List<byte[]> recvCodes = new List<byte[]>();
         private List<byte[]> sendCodes = new List<byte[]>();
@@ -83,6 +85,7 @@ namespace AOB_Slave
             {
                 if (!bUnInit) FormMainSlave.thisForm.DrawMesage("{0}", e.Message);
             }
+            bClosed = true;
         }
 
         private void Receive(byte b)

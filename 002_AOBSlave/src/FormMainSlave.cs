@@ -151,7 +151,14 @@ namespace AOB_Slave
             
             	for (int i=0;i<arrayDevice.Count;i++)
             	{
+            		// A device whose client has closed shows its last frames, then is released.
+            		bool bClosed = arrayDevice[i].bClosed;
             		arrayDevice[i].ViewCommCode();
+            		if (bClosed)
+            		{
+            			arrayDevice[i].UnInit();
+            			arrayDevice.RemoveAt(i--);
+            		}
             	}
             }
 
@@ -171,9 +178,14 @@ namespace AOB_Slave
             MemeryTable table = arrayTable[nTable];
 
             // The rows are rebuilt only when the size differs. All tables are 1000 entries long,
-            // so switching tables keeps the rows and lets the next timer tick refill the values.
+            // so switching tables keeps the rows, empties their texts as a rebuild would, and lets
+            // the next timer tick refill the values.
             if (table.nSize == listView1.Items.Count)
+            {
+                foreach (ListViewItem item in listView1.Items)
+                    item.SubItems[1].Text = item.SubItems[2].Text = "";
                 return;
+            }
 
             listView1.Items.Clear();
             ListViewItem lvi;
@@ -223,7 +235,7 @@ namespace AOB_Slave
 					
 				// Pending has already reported a queued client, so AcceptSocket returns without
 				// blocking. Each accepted socket becomes its own device and stays in arrayDevice
-				// until DeviceUnInit.
+				// until its client closes or DeviceUnInit.
 				Socket socket = tcpListener.AcceptSocket();
 				DeviceTcpServer deviceTcp = new DeviceTcpServer();
 				deviceTcp.Init(socket);
