@@ -143,7 +143,7 @@ namespace AOB_Master
             // bytes already buffered are discarded.
             if (socket.Available == 0) return;
             var temp = new byte[socket.Available];
-            int actual = socket.Client.Receive(temp);
+            socket.Client.Receive(temp);
         }
 
     }

@@ -37,13 +37,13 @@ namespace AOB_Master
             // instance would overwrite the field.
             FormMainMaster.thisForm = this;
 
-            FormMainMaster.nDeviceType = RegistryTool.LoadConfig("AOB_Master", "Config", "DeviceType", (int)0);
+            FormMainMaster.nDeviceType = RegistryTool.LoadConfig("AOB_Master", "Config", "DeviceType", 0);
 
             FormMainMaster.sComPort = RegistryTool.LoadConfig("AOB_Master", "Config", "ComPort", "COM3");
-            FormMainMaster.nComBaud = RegistryTool.LoadConfig("AOB_Master", "Config", "ComBaud", (int)9600);
+            FormMainMaster.nComBaud = RegistryTool.LoadConfig("AOB_Master", "Config", "ComBaud", 9600);
 
             FormMainMaster.sTcpIP = RegistryTool.LoadConfig("AOB_Master", "Config", "TcpIP", "127.0.0.1");
-            FormMainMaster.nTcpPort = RegistryTool.LoadConfig("AOB_Master", "Config", "TcpPort", (int)6700);
+            FormMainMaster.nTcpPort = RegistryTool.LoadConfig("AOB_Master", "Config", "TcpPort", 6700);
         }
 
         private void exitToolStripMenuItem_Click(object sender, EventArgs e)

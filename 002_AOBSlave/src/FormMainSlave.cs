@@ -445,8 +445,7 @@ namespace AOB_Slave
             if (table < 0 || table >= arrayTable.Count)
                 return 0;
 
-            MemeryTable temp = arrayTable[table];
-            return temp.GetValue(address);
+            return arrayTable[table].GetValue(address);
         }
 
 		public ulong GetValueUint64(int table, int address)
@@ -454,8 +453,7 @@ namespace AOB_Slave
 			if (table < 0 || table >= arrayTable.Count)
                 return 0;
 
-            MemeryTable temp = arrayTable[table];
-            return temp.GetValueUint64(address);
+            return arrayTable[table].GetValueUint64(address);
 		}
 
         public string GetValueString(int table, int address)
@@ -463,16 +461,14 @@ namespace AOB_Slave
             if (table < 0 || table >= arrayTable.Count)
                 return "";
 
-            MemeryTable temp = arrayTable[table];
-            return temp.GetValueString(address);
+            return arrayTable[table].GetValueString(address);
         }
         public void SetValue(int table, int address, double value)
         {
             if (table < 0 || table >= arrayTable.Count)
                 return;
 
-            MemeryTable temp = arrayTable[table];
-            temp.SetValue(address, value);
+            arrayTable[table].SetValue(address, value);
         }
 
 		public void SetValueUint64(int table, int address, ulong value)
@@ -480,8 +476,7 @@ namespace AOB_Slave
 			if (table < 0 || table >= arrayTable.Count)
                 return;
 
-            MemeryTable temp = arrayTable[table];
-            temp.SetValueUint64(address, value);
+            arrayTable[table].SetValueUint64(address, value);
 		}
 
         public void SetValueString(int table, int address, string value)
@@ -489,8 +484,7 @@ namespace AOB_Slave
             if (table < 0 || table >= arrayTable.Count)
                 return;
 
-            MemeryTable temp = arrayTable[table];
-            temp.SetValueString(address, value);
+            arrayTable[table].SetValueString(address, value);
         }
 
         
@@ -555,7 +549,7 @@ namespace AOB_Slave
             else if (cMemoryType == 'L')
             	((ulong[])memoryBuf)[address] = (ulong)value;
 			else if (cMemoryType == 'U')
-				((double[])memoryBuf)[address] = (double)value;
+				((double[])memoryBuf)[address] = value;
 			else if (cMemoryType == 'T')
 				((string[])memoryBuf)[address] = value.ToString();
 			else
